@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using Mibelor.PC.UI;
+
+namespace Mibelor.PC
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}

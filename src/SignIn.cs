@@ -1,0 +1,9 @@
+namespace Mibelor.PC.UI.EN
+{
+    /// <summary>
+    /// The screen that comes next; nothing of it is called yet.
+    /// </summary>
+    public class SignIn : BaseUI
+    {
+    }
+}
