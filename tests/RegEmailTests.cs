@@ -68,7 +68,7 @@ namespace Mibelor.PC.Tests
             Assert.Equal(" * The passwords you entered must be the same", Submit("txtRePwd", "lb_repwd"));
 
             Fill("a@b.com", "Tom", "secret1", "secret1");
-            Assert.Equal(new[] { "agree to the terms" }, Ui.Pump(() => Ui.Raise(C<Label>("lb_reg"), "OnClick"), () => true));
+            Assert.Equal(new[] { "agree to the terms" }, Ui.Pump(() => Ui.Raise(C<Label>("lb_reg"), "OnClick"), _ => true));
             Assert.True(C<Label>("lb_reg").Enabled);
             Assert.False(C<Label>("lb_handler_status").Visible);
         }
@@ -142,7 +142,7 @@ namespace Mibelor.PC.Tests
             }
             File.Delete("opened");
             Ui.Raise(Ui.Get<Label>(regEmail, "lb_clause_url"), "OnClick");
-            Ui.Pump(() => { }, () => File.Exists("opened"));
+            Ui.Pump(() => { }, _ => File.Exists("opened"));
             return File.ReadAllText("opened");
         }
 

@@ -46,10 +46,10 @@ namespace Mibelor.PC.Tests
         }
 
         /// <summary>
-        /// Runs the action, pumps until done() holds, and returns the texts of the message boxes it
-        /// showed, each closed as it opens.
+        /// Runs the action, pumps until done(texts) holds, and returns texts: those of the message
+        /// boxes it showed, each closed as it opens.
         /// </summary>
-        public static List<string> Pump(Action action, Func<bool> done, int seconds = 20)
+        public static List<string> Pump(Action action, Func<List<string>, bool> done, int seconds = 20)
         {
             List<string> texts = new List<string>();
             Timer closer = new Timer { Interval = 100 };
@@ -64,12 +64,12 @@ namespace Mibelor.PC.Tests
             closer.Start();
             action();
             DateTime deadline = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < deadline)
+            while (!done(texts) && DateTime.Now < deadline)
             {
                 Application.DoEvents();
             }
             closer.Dispose();
-            Assert.True(done(), "timed out");
+            Assert.True(done(texts), "timed out");
             return texts;
         }
     }
