@@ -49,7 +49,7 @@ namespace Mibelor.PC.Tests
         /// Runs the action, pumps until done(texts) holds, and returns texts: those of the message
         /// boxes it showed, each closed as it opens.
         /// </summary>
-        public static List<string> Pump(Action action, Func<List<string>, bool> done, int seconds = 20)
+        public static List<string> Pump(Action action, Func<List<string>, bool> done)
         {
             List<string> texts = new List<string>();
             Timer closer = new Timer { Interval = 100 };
@@ -63,7 +63,7 @@ namespace Mibelor.PC.Tests
             };
             closer.Start();
             action();
-            DateTime deadline = DateTime.Now.AddSeconds(seconds);
+            DateTime deadline = DateTime.Now.AddSeconds(20);
             while (!done(texts) && DateTime.Now < deadline)
             {
                 Application.DoEvents();
