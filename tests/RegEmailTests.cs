@@ -17,14 +17,6 @@ namespace Mibelor.PC.Tests
             return Ui.Get<T>(screen, name);
         }
 
-        void Fill(string email, string nickName, string pwd, string rePwd)
-        {
-            C<TextBox>("txtEmail").Text = email;
-            C<TextBox>("txtNickname").Text = nickName;
-            C<TextBox>("txtPwd").Text = pwd;
-            C<TextBox>("txtRePwd").Text = rePwd;
-        }
-
         /// <summary>Clicks Register and returns the message of the first failed check.</summary>
         string Submit(string box, string label)
         {
@@ -46,28 +38,28 @@ namespace Mibelor.PC.Tests
         [Fact]
         public void Register_ChecksFieldsInOrder()
         {
-            Fill("a@b", "Tom", "secret1", "secret1");
+            Ui.Fill(screen, "a@b", "Tom", "secret1", "secret1");
             Assert.Equal("* Please enter a valid Email", Submit("txtEmail", "lb_Email"));
 
-            Fill("a@b.com", "T", "secret1", "secret1");
+            Ui.Fill(screen, "a@b.com", "T", "secret1", "secret1");
             Assert.Equal("* 2 to 12 characters figures", Submit("txtNickname", "lb_nickName"));
-            Fill("a@b.com", "Tom_1", "secret1", "secret1");
+            Ui.Fill(screen, "a@b.com", "Tom_1", "secret1", "secret1");
             Ui.Raise(C<Label>("lb_reg"), "OnClick");
             Assert.Equal("* 2 to 12 characters figures", C<Label>("lb_nickName").Text);
 
             foreach (string bad in new[] { "12345", "密码secret" })
             {
-                Fill("a@b.com", "Tom中文1", bad, bad);
+                Ui.Fill(screen, "a@b.com", "Tom中文1", bad, bad);
                 C<TextBox>("txtPwd").PasswordChar = '\0';
                 Assert.Equal(" * 6 to 16 letter, figures,underline", Submit("txtPwd", "lb_pwd"));
                 Assert.Equal("", C<TextBox>("txtPwd").Text);
                 Assert.Equal('*', C<TextBox>("txtPwd").PasswordChar);
             }
 
-            Fill("a@b.com", "Tom", "secret1", "secret2");
+            Ui.Fill(screen, "a@b.com", "Tom", "secret1", "secret2");
             Assert.Equal(" * The passwords you entered must be the same", Submit("txtRePwd", "lb_repwd"));
 
-            Fill("a@b.com", "Tom", "secret1", "secret1");
+            Ui.Fill(screen, "a@b.com", "Tom", "secret1", "secret1");
             Assert.Equal(new[] { "agree to the terms" }, Ui.Pump(() => Ui.Raise(C<Label>("lb_reg"), "OnClick"), _ => true));
             Assert.True(C<Label>("lb_reg").Enabled);
             Assert.False(C<Label>("lb_handler_status").Visible);

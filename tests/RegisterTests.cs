@@ -66,10 +66,7 @@ namespace Mibelor.PC.Tests
         /// <summary>Fills the fields, clicks Register, and returns the messages shown.</summary>
         List<string> Register(string nickName)
         {
-            Ui.Get<TextBox>(screen, "txtEmail").Text = "tom@example.com";
-            Ui.Get<TextBox>(screen, "txtNickname").Text = nickName;
-            Ui.Get<TextBox>(screen, "txtPwd").Text = "secret1";
-            Ui.Get<TextBox>(screen, "txtRePwd").Text = "secret1";
+            Ui.Fill(screen, "tom@example.com", nickName, "secret1", "secret1");
             return Ui.Pump(() => Ui.Raise(reg, "OnClick"), texts => texts.Count > 0 || Ui.Screen() is RegStep2);
         }
 

@@ -34,6 +34,15 @@ namespace Mibelor.PC.Tests
             return Globals.Parent.Controls.OfType<BaseUI>().Single();
         }
 
+        /// <summary>Types into the registration screen's four fields.</summary>
+        public static void Fill(RegEmail screen, string email, string nickName, string pwd, string rePwd)
+        {
+            Get<TextBox>(screen, "txtEmail").Text = email;
+            Get<TextBox>(screen, "txtNickname").Text = nickName;
+            Get<TextBox>(screen, "txtPwd").Text = pwd;
+            Get<TextBox>(screen, "txtRePwd").Text = rePwd;
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, Any).GetValue(owner);
