@@ -56,10 +56,15 @@ namespace Mibelor.PC.UI.EN
         {
             try
             {
-                string email = txtEmail.Text;
-                string pwd = txtPwd.Text;
-                string repwd = txtRePwd.Text;
-                string nickName = txtNickname.Text;
+                string email = "", pwd = "", repwd = "", nickName = "";
+                // Register runs on a thread-pool thread, so the text boxes are read on the UI thread.
+                this.Invoke(new MethodInvoker(delegate()
+                {
+                    email = txtEmail.Text;
+                    pwd = txtPwd.Text;
+                    repwd = txtRePwd.Text;
+                    nickName = txtNickname.Text;
+                }));
                 Dictionary<string, object> result = WebDAL.Reg_Email(email, "", nickName, pwd, "");
 
                 if(result.Count==0)
@@ -115,7 +120,7 @@ namespace Mibelor.PC.UI.EN
         {
             // The callback also runs off the UI thread. EndInvoke collects Register's return
             // value. Only "0" moves on. Any other code, and the "" from the catch, falls to
-            // default with no message, because Register has already restored the button.
+            // default, which reports the failure; Register has already restored the button.
             this.Invoke(new MethodInvoker(delegate()
             {
                 AsynHandlerDelegate entity = ar.AsyncState as AsynHandlerDelegate;
@@ -146,6 +151,7 @@ namespace Mibelor.PC.UI.EN
                         lb_handler_status.Visible = false;
                         break;
                     default:
+                        MsgBox("Registration failed, please try again");
                         break;
                 }
                        

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Mibelor.PC.DAL;
@@ -77,10 +78,23 @@ namespace Mibelor.PC.Tests
             Assert.False(status.Visible);
         }
 
+        /// <summary>Refuses reads off the thread that made it, as a Windows control does under a debugger.</summary>
+        class UiThreadTextBox : TextBox
+        {
+            public override string Text
+            {
+                get { Assert.False(InvokeRequired, "read off the UI thread"); return base.Text; }
+                set { base.Text = value; }
+            }
+        }
+
         [Fact]
         public void Register_GoesOnToStep2()
         {
             string nickName = NewNickName();
+            TextBox box = new UiThreadTextBox();
+            screen.Controls.Add(box);
+            typeof(RegEmail).GetField("txtNickname", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, box);
             Assert.Empty(Register(nickName));
             Assert.IsType<RegStep2>(Ui.Screen());
             Assert.Equal("1", RegisterModel.UserId);
