@@ -56,13 +56,12 @@ namespace Mibelor.PC.UI.EN
         {
             try
             {
-                string email = "", pwd = "", repwd = "", nickName = "";
+                string email = "", pwd = "", nickName = "";
                 // Register runs on a thread-pool thread, so the text boxes are read on the UI thread.
                 this.Invoke(new MethodInvoker(delegate()
                 {
                     email = txtEmail.Text;
                     pwd = txtPwd.Text;
-                    repwd = txtRePwd.Text;
                     nickName = txtNickname.Text;
                 }));
                 Dictionary<string, object> result = WebDAL.Reg_Email(email, "", nickName, pwd, "");
