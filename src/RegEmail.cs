@@ -249,7 +249,7 @@ namespace Mibelor.PC.UI.EN
         {
             if (!Globals.IsSupportMicrosoftBlackFont)
             {
-                txtEmail.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));//不支持微软雅黑变为Arial
+                txtEmail.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);//不支持微软雅黑变为Arial
             }
             Globals.Parent.lb_restore.Visible = false;
             // 600 matches this control's height.
